@@ -82,9 +82,8 @@ namespace OddtAttributes
     {
       get
       {
-        // Only Live entries are shown; Planned, Alpha and Beta are collapsed, so a Beta entry is
-        // enabled yet hidden.
-        return status == OddtMenuItemStatus.Live ?
+        // Only Planned entries are collapsed; Alpha, Beta and Live entries are shown.
+        return status > OddtMenuItemStatus.Planned ?
                Visibility.Visible : Visibility.Collapsed;
       }
     }

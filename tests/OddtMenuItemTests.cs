@@ -60,4 +60,11 @@ public class OddtMenuItemTests
     Assert.False(item.IsEnabled);
   }
 
+  [Fact]
+  public void OnlyPlannedEntriesAreCollapsed()
+  {
+    Assert.Equal(Visibility.Collapsed, Item(OddtMenuItemStatus.Planned).Visibility);
+    Assert.Equal(Visibility.Visible, Item(OddtMenuItemStatus.Alpha).Visibility);
+    Assert.Equal(Visibility.Visible, Item(OddtMenuItemStatus.Beta).Visibility);
+  }
 }
