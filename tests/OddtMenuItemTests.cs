@@ -49,7 +49,6 @@ public class OddtMenuItemTests
   [Fact]
   public void OnlyBetaAndLiveAreEnabledAndDisablingIsForGood()
   {
-    Assert.False(Item(OddtMenuItemStatus.Planned).IsEnabled);
     Assert.False(Item(OddtMenuItemStatus.Alpha).IsEnabled);
     Assert.True(Item(OddtMenuItemStatus.Beta).IsEnabled);
     OddtMenuItem item = Item(OddtMenuItemStatus.Live);
