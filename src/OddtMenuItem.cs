@@ -44,8 +44,7 @@ namespace OddtAttributes
           PhoneApplicationPage page = new PhoneApplicationPage();
           // Theme check: a pure white background gets black text, any other background gets white
           // text.
-          if ((Color)page.Resources["PhoneBackgroundColor"] ==
-                   Color.FromArgb(255, 255, 255, 255))
+          if ((Color)page.Resources["PhoneBackgroundColor"] == Colors.White)
             return new SolidColorBrush(Colors.Black);
           else
             return new SolidColorBrush(Colors.White);

@@ -13,19 +13,13 @@ namespace System.Windows
 
 namespace System.Windows.Media
 {
-  public record struct Color(byte A, byte R, byte G, byte B)
-  {
-    public static Color FromArgb(byte a, byte r, byte g, byte b)
-    {
-      return new Color(a, r, g, b);
-    }
-  }
+  public record struct Color(byte A, byte R, byte G, byte B);
 
   public static class Colors
   {
-    public static readonly Color Black = Color.FromArgb(255, 0, 0, 0);
-    public static readonly Color Gray = Color.FromArgb(255, 128, 128, 128);
-    public static readonly Color White = Color.FromArgb(255, 255, 255, 255);
+    public static readonly Color Black = new Color(255, 0, 0, 0);
+    public static readonly Color Gray = new Color(255, 128, 128, 128);
+    public static readonly Color White = new Color(255, 255, 255, 255);
   }
 
   public abstract class Brush
