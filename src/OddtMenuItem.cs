@@ -55,7 +55,7 @@ namespace OddtAttributes
     public void setEnabled(bool enable)
     {
       // Disabling is one-way: passing true never restores the earlier status.
-      if (enable == false)
+      if (!enable)
         status = OddtMenuItemStatus.Alpha;
     }
 
@@ -65,7 +65,7 @@ namespace OddtAttributes
       {
         // Ordering comparison: only Beta and Live enable the entry; Planned (0) and Alpha (1) stay
         // disabled.
-        return status > OddtMenuItemStatus.Alpha ? true : false;
+        return status > OddtMenuItemStatus.Alpha;
       }
     }
 
